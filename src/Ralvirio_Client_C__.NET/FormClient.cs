@@ -65,7 +65,7 @@ namespace PelviDor
             initializeComboBoxes();
             txtAPIKey.Text = SelroLio.Properties.Settings.Default.APIKey;
 
-            appFolder = Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().Modules[0].FileName), "Data");
+            appFolder = Path.Combine(Application.StartupPath, "Data");
             if (!Directory.Exists(appFolder))
                 Directory.CreateDirectory(appFolder);
 
@@ -133,10 +133,10 @@ namespace PelviDor
             {
                 var guid = Guid.NewGuid().ToString();
 
-                var serviceAddress = "https://api.tts-cloud.example/RalvirioCloudService/ReadTextPlain/";
+                var serviceAddress = SelroLio.Properties.Settings.Default.ServiceAddress + "ReadTextPlain/";
                 if (cmbMethod.SelectedIndex == 1) //Json
                 {
-                    serviceAddress = "https://api.tts-cloud.example/RalvirioCloudService/ReadText/";
+                    serviceAddress = SelroLio.Properties.Settings.Default.ServiceAddress + "ReadText/";
                 }
                 var request = (HttpWebRequest)WebRequest.Create(serviceAddress);
                 request.Timeout = 120000;
@@ -229,7 +229,7 @@ namespace PelviDor
 
         private void UpdateCredit()
         {
-            var serviceAddress = "https://api.tts-cloud.example/RalvirioCloudService/GetRemainingCredit/";
+            var serviceAddress = SelroLio.Properties.Settings.Default.ServiceAddress + "GetRemainingCredit/";
             var request = (HttpWebRequest)WebRequest.Create(serviceAddress);
             request.Timeout = 120000;
             request.Method = "POST";

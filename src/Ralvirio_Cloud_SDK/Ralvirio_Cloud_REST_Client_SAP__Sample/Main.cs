@@ -1,7 +1,31 @@
+using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace PelviDor
 {
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            SetInvariantCulture();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMain());
+        }
+
+        public static void SetInvariantCulture()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+        }
+    }
+
     public enum Speakers
     {
         Female1 = 1,
