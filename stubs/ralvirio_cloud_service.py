@@ -15,19 +15,20 @@ import tempfile
 import threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
+PCM16 = ["-b", "16", "-e", "signed-integer"]
 # Format: (sample rate, sox output options, piped to opusenc)
 FORMATS = {
-    "": (16000, ["-b", "16", "-e", "signed-integer", "-t", "wav"], False),
-    "wav16": (16000, ["-b", "16", "-e", "signed-integer", "-t", "wav"], False),
+    "wav16": (16000, PCM16 + ["-t", "wav"], False),
     "alaw16": (16000, ["-e", "a-law", "-t", "wav"], False),
     "mlaw16": (16000, ["-e", "mu-law", "-t", "wav"], False),
-    "wav8": (8000, ["-b", "16", "-e", "signed-integer", "-t", "wav"], False),
+    "wav8": (8000, PCM16 + ["-t", "wav"], False),
     "alaw8": (8000, ["-e", "a-law", "-t", "wav"], False),
     "mlaw8": (8000, ["-e", "mu-law", "-t", "wav"], False),
-    "raw16": (16000, ["-b", "16", "-e", "signed-integer", "-t", "raw"], False),
+    "raw16": (16000, PCM16 + ["-t", "raw"], False),
     "mp3": (16000, ["-C", "32", "-t", "mp3"], False),
-    "ogg": (16000, ["-b", "16", "-e", "signed-integer", "-t", "wav"], True),
+    "ogg": (16000, PCM16 + ["-t", "wav"], True),
 }
+FORMATS[""] = FORMATS["wav16"]
 SPEAKERS = {"": "", "Female1": "+f2", "Male1": "+m1", "Male2": "+m3"}
 # Punctuation level 1 and 2 name these symbols; level 3 names all punctuation.
 PUNCTUATION = {1: "٪$£€¥", 2: "٪$£€¥=+@×/&#°√÷±"}
