@@ -187,37 +187,44 @@ namespace PelviDor
                 {
                     // Must invoke SetInvariantCulture to make sure Int parse won't change.
                     Program.SetInvariantCulture();
-                    using (var response = (HttpWebResponse)request.EndGetResponse(ar))
+                    try
                     {
-                        if (response.StatusCode == HttpStatusCode.OK)
+                        using (var response = (HttpWebResponse)request.EndGetResponse(ar))
                         {
-                            using (MemoryStream ms = new MemoryStream())
+                            if (response.StatusCode == HttpStatusCode.OK)
                             {
-                                response.GetResponseStream().CopyTo(ms);
-                                byte[] data = ms.ToArray();
-
-                                if(readTextParams.Base64Encode==3 || readTextParams.Base64Encode == 4)
+                                using (MemoryStream ms = new MemoryStream())
                                 {
-                                    data = Convert.FromBase64String(Encoding.ASCII.GetString(data));
+                                    response.GetResponseStream().CopyTo(ms);
+                                    byte[] data = ms.ToArray();
+
+                                    if(readTextParams.Base64Encode==3 || readTextParams.Base64Encode == 4)
+                                    {
+                                        data = Convert.FromBase64String(Encoding.ASCII.GetString(data));
+                                    }
+
+                                    var format = ((ComboBoxItem)cmbFormat.SelectedItem).Value.ToString();
+                                    String fileExt = String.Empty;
+                                    if (format == CloudReadTextParameters.FORMATS_MP3_32K_MONO) fileExt = "mp3";
+                                    else if (format == CloudReadTextParameters.FORMATS_OGG_32K_MONO) fileExt = "ogg";
+                                    else fileExt = "wav";
+
+                                    String path = Path.Combine(appFolder, DateTime.Now.ToString("yyyyMMdd_hhmmss").ToString(CultureInfo.InvariantCulture) + "_" + guid + "_" + "Total." + fileExt);
+                                    latestFile = path;
+                                    File.WriteAllBytes(path, data);
+                                    AddLog("Buffer received. Path: " + path);
                                 }
-
-                                var format = ((ComboBoxItem)cmbFormat.SelectedItem).Value.ToString();
-                                String fileExt = String.Empty;
-                                if (format == CloudReadTextParameters.FORMATS_MP3_32K_MONO) fileExt = "mp3";
-                                else if (format == CloudReadTextParameters.FORMATS_OGG_32K_MONO) fileExt = "ogg";
-                                else fileExt = "wav";
-
-                                String path = Path.Combine(appFolder, DateTime.Now.ToString("yyyyMMdd_hhmmss").ToString(CultureInfo.InvariantCulture) + "_" + guid + "_" + "Total." + fileExt);
-                                latestFile = path;
-                                File.WriteAllBytes(path, data);
-                                AddLog("Buffer received. Path: " + path);
+                            }
+                            else if (response.StatusCode == HttpStatusCode.Accepted)
+                            {
+                                var responseString = response.StatusDescription;
+                                AddLog("Error in service: " + responseString);
                             }
                         }
-                        else if (response.StatusCode == HttpStatusCode.Accepted)
-                        {
-                            var responseString = response.StatusDescription;
-                            AddLog("Error in service: " + responseString);
-                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        AddLog("Exception occured: " + ex.Message);
                     }
                 }, null);
             }

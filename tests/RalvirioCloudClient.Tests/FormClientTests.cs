@@ -229,6 +229,34 @@ namespace PelviDor
         }
 
         [Fact]
+        public void ErrorStatusAfterReadTextLogsException()
+        {
+            var failing = new TcpListener(IPAddress.Loopback, 0);
+            failing.Start();
+            ServiceFixture.Settings["ServiceAddress"] = "http://127.0.0.1:" + ((IPEndPoint)failing.LocalEndpoint).Port + "/RalvirioCloudService/";
+            try
+            {
+                using (var form = OpenForm())
+                {
+                    Get<TextBox>(form, "txtAPIKey").Text = ServiceFixture.APIKey;
+                    Get<TextBox>(form, "textBoxText").Text = "Hello";
+                    Click(form, "btnRead");
+                    using (var client = failing.AcceptTcpClient())
+                    {
+                        var reply = Encoding.ASCII.GetBytes("HTTP/1.1 500 Internal Server Error\r\nContent-Length: 0\r\n\r\n");
+                        client.GetStream().Write(reply, 0, reply.Length);
+                        Assert.Contains("(500)", WaitForLog(form, "Exception occured: "));
+                    }
+                }
+            }
+            finally
+            {
+                failing.Stop();
+                ServiceFixture.Settings["ServiceAddress"] = service.ServiceAddress;
+            }
+        }
+
+        [Fact]
         public void ReadTextSavesAPIKeyForNextStart()
         {
             var settings = ServiceFixture.Settings;
