@@ -111,7 +111,7 @@ namespace PelviDor
             cmbSilenceEnd.SelectedIndex = 0;
 
             cmbQuality.Items.Clear();
-            cmbQuality.Items.AddRange(new object[] { new ComboBoxItem() { Value = "", Text = "Default" }, new ComboBoxItem() { Value = "normal", Text = "Normal" }, new ComboBoxItem() { Value = "low", Text = "Low" } });
+            cmbQuality.Items.AddRange(new object[] { new ComboBoxItem() { Value = CloudReadTextParameters.QUALITY_DEFAULT, Text = "Default" }, new ComboBoxItem() { Value = CloudReadTextParameters.QUALITY_NORMAL, Text = "Normal" }, new ComboBoxItem() { Value = CloudReadTextParameters.QUALITY_LOW, Text = "Low" } });
             cmbQuality.SelectedIndex = 0;
 
             cmbBase64Encode.Items.Clear();
@@ -166,7 +166,7 @@ namespace PelviDor
                 readTextParams.EndingSilence = int.Parse(((ComboBoxItem)cmbSilenceEnd.SelectedItem).Value.ToString());
                 readTextParams.Base64Encode = int.Parse(((ComboBoxItem)cmbBase64Encode.SelectedItem).Value.ToString());
 
-                if (readTextParams.Base64Encode == 4 || readTextParams.Base64Encode == 2)
+                if (readTextParams.Base64Encode == (int)Base64Encode.InputAndOutputParams || readTextParams.Base64Encode == (int)Base64Encode.InputParams)
                 {
                     readTextParams.Text = Convert.ToBase64String(Encoding.UTF8.GetBytes(readTextParams.Text.ToCharArray()));
                 }
@@ -198,7 +198,7 @@ namespace PelviDor
                                     response.GetResponseStream().CopyTo(ms);
                                     byte[] data = ms.ToArray();
 
-                                    if(readTextParams.Base64Encode==3 || readTextParams.Base64Encode == 4)
+                                    if(readTextParams.Base64Encode == (int)Base64Encode.OutputParams || readTextParams.Base64Encode == (int)Base64Encode.InputAndOutputParams)
                                     {
                                         data = Convert.FromBase64String(Encoding.ASCII.GetString(data));
                                     }
