@@ -168,7 +168,7 @@ namespace PelviDor
 
                 if (readTextParams.Base64Encode == (int)Base64Encode.InputAndOutputParams || readTextParams.Base64Encode == (int)Base64Encode.InputParams)
                 {
-                    readTextParams.Text = Convert.ToBase64String(Encoding.UTF8.GetBytes(readTextParams.Text.ToCharArray()));
+                    readTextParams.Text = Convert.ToBase64String(Encoding.UTF8.GetBytes(readTextParams.Text));
                 }
 
                 var json = JsonConvert.SerializeObject(readTextParams);
@@ -209,7 +209,7 @@ namespace PelviDor
                                     else if (format == CloudReadTextParameters.FORMATS_OGG_32K_MONO) fileExt = "ogg";
                                     else fileExt = "wav";
 
-                                    String path = Path.Combine(appFolder, DateTime.Now.ToString("yyyyMMdd_hhmmss").ToString(CultureInfo.InvariantCulture) + "_" + guid + "_" + "Total." + fileExt);
+                                    String path = Path.Combine(appFolder, DateTime.Now.ToString("yyyyMMdd_hhmmss", CultureInfo.InvariantCulture) + "_" + guid + "_" + "Total." + fileExt);
                                     latestFile = path;
                                     File.WriteAllBytes(path, data);
                                     AddLog("Buffer received. Path: " + path);
@@ -217,8 +217,7 @@ namespace PelviDor
                             }
                             else if (response.StatusCode == HttpStatusCode.Accepted)
                             {
-                                var responseString = response.StatusDescription;
-                                AddLog("Error in service: " + responseString);
+                                AddLog("Error in service: " + response.StatusDescription);
                             }
                         }
                     }
@@ -272,8 +271,7 @@ namespace PelviDor
                 }
                 else if (response.StatusCode == HttpStatusCode.Accepted)
                 {
-                    var responseString = response.StatusDescription;
-                    AddLog("Error in service: " + responseString);
+                    AddLog("Error in service: " + response.StatusDescription);
                 }
 
             }
@@ -330,8 +328,7 @@ namespace PelviDor
             var obj = (ComboBoxItem)cmbPunctuation.SelectedItem;
             if (obj != null)
             {
-                var descr = obj.Tag;
-                lblPuncDes.Text = descr;
+                lblPuncDes.Text = obj.Tag;
             }
         }
 
